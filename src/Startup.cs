@@ -275,7 +275,7 @@ namespace FixIntelHex
             // Find windows handle for console window
             cwName = null;
             cwTitle = FixIntelHex.My.MyProject.Application.Info.AssemblyName;
-            cw = FindWindow(ref cwName, ref cwTitle);
+            cw = FindWindow(cwName, cwTitle);
 
             // Hide console window
             if (cw != IntPtr.Zero)
@@ -293,7 +293,7 @@ namespace FixIntelHex
             // Find windows handle for console window
             cwName = null;
             cwTitle = FixIntelHex.My.MyProject.Application.Info.AssemblyName;
-            cw = FindWindow(ref cwName, ref cwTitle);
+            cw = FindWindow(cwName, cwTitle);
 
             // Show console window
             if (cw != IntPtr.Zero)
@@ -309,8 +309,8 @@ namespace FixIntelHex
 
         [DllImport("user32.dll", SetLastError = true, CharSet = CharSet.Auto)]
         private static extern IntPtr FindWindow(
-            [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpClassName,
-            [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpWindowName
+            string lpClassName,
+            string lpWindowName
         );
 
         [DllImport("user32.dll", ExactSpelling = true, SetLastError = true, CharSet = CharSet.Ansi)]
