@@ -40,23 +40,28 @@ namespace FixIntelHex
             short[] shtLine;
 
             // Process file
-            while (!objSR.EndOfStream)
+            try
             {
-                // Read file line
-                string strLine = objSR.ReadLine();
+                while (!objSR.EndOfStream)
+                {
+                    // Read file line
+                    string strLine = objSR.ReadLine();
 
-                // Convert string to arrays of shorts
-                shtLine = StringToShortArray(strLine);
+                    // Convert string to arrays of shorts
+                    shtLine = StringToShortArray(strLine);
 
-                // Remove checksum byte
-                Array.Resize(ref shtLine, shtLine.Length - 1);
+                    // Remove checksum byte
+                    Array.Resize(ref shtLine, shtLine.Length - 1);
 
-                // Calculate checksum again
-                objSB.AppendLine(ShortArrayToString(shtLine) + CalculateChecksum(shtLine).ToString("X2"));
+                    // Calculate checksum again
+                    objSB.AppendLine(ShortArrayToString(shtLine) + CalculateChecksum(shtLine).ToString("X2"));
+                }
             }
-
-            // Close file
-            objSR.Close();
+            finally
+            {
+                // Close file
+                objSR.Close();
+            }
 
             // Write data to file
             System.IO.StreamWriter objSW = new System.IO.StreamWriter(outFile, false);
@@ -73,33 +78,38 @@ namespace FixIntelHex
             bool isValidFile = true;
 
             // Process file
-            while (!objSR.EndOfStream)
+            try
             {
-                // Read file line
-                string strLine = objSR.ReadLine();
-
-                // Convert string to arrays of shorts
-                shtLine = StringToShortArray(strLine);
-
-                // Save checksum byte
-                short shtChecksumLine = shtLine[shtLine.Length - 1];
-
-                // Remove checksum byte
-                Array.Resize(ref shtLine, shtLine.Length - 1);
-
-                // Calculate checksum again
-                objSB.AppendLine(ShortArrayToString(shtLine) + CalculateChecksum(shtLine).ToString("X2"));
-
-                // Return whether line is valid
-                if (shtChecksumLine != CalculateChecksum(shtLine))
+                while (!objSR.EndOfStream)
                 {
-                    isValidFile = false;
-                    break;
+                    // Read file line
+                    string strLine = objSR.ReadLine();
+
+                    // Convert string to arrays of shorts
+                    shtLine = StringToShortArray(strLine);
+
+                    // Save checksum byte
+                    short shtChecksumLine = shtLine[shtLine.Length - 1];
+
+                    // Remove checksum byte
+                    Array.Resize(ref shtLine, shtLine.Length - 1);
+
+                    // Calculate checksum again
+                    objSB.AppendLine(ShortArrayToString(shtLine) + CalculateChecksum(shtLine).ToString("X2"));
+
+                    // Return whether line is valid
+                    if (shtChecksumLine != CalculateChecksum(shtLine))
+                    {
+                        isValidFile = false;
+                        break;
+                    }
                 }
             }
-
-            // Close file
-            objSR.Close();
+            finally
+            {
+                // Close file
+                objSR.Close();
+            }
 
             return isValidFile;
         }
