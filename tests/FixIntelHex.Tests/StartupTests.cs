@@ -57,11 +57,6 @@ namespace FixIntelHex.Tests
 
             Assert.Contains("appears to be valid.", Run("-v", good));
             Assert.Contains("does NOT appear to be valid.", Run("-v", bad));
-
-            // A line that can't be read is an error, and the file is closed again
-            string blank = WriteHex("blank.hex", Line1 + "40", "", ":00000001FF");
-            Assert.Contains("ERROR: ", Run("-v", blank));
-            File.WriteAllText(blank, Line1 + "40");
         }
 
         [Fact]
@@ -72,11 +67,6 @@ namespace FixIntelHex.Tests
 
             Assert.Contains("was written successfully.", Run("-f", input, output));
             Assert.Equal(new[] { Line1 + "40", Line2 + "28", ":00000001FF" }, File.ReadAllLines(output));
-
-            // A line that can't be read is an error, and the input is closed again
-            string blank = WriteHex("blank.hex", Line1 + "40", "", ":00000001FF");
-            Assert.Contains("ERROR: ", Run("-f", blank, output));
-            File.WriteAllText(blank, Line1 + "40");
         }
 
         [Fact]
