@@ -138,12 +138,12 @@ namespace FixIntelHex
             // Add all individual bytes
             foreach (short byteValue in line)
             {
-                shtSum = Convert.ToInt16(checked((short)(shtSum + byteValue)) & 0xFF);
+                shtSum = Convert.ToInt16((shtSum + byteValue) & 0xFF);
             }
 
             // Calculate two's complement for the resulting value
             shtSum = Convert.ToInt16(~shtSum & 0xFF);      // One's complement
-            shtSum += Convert.ToInt16(1);                   // Add one
+            shtSum += 1;                                    // Add one
             shtSum = Convert.ToInt16(shtSum & 0xFF);        // Two's complement
 
             return shtSum;
@@ -171,7 +171,7 @@ namespace FixIntelHex
             }
 
             // Calculate number of pairs
-            int numberOfPairs = Convert.ToInt32(line.Length / 2.0);
+            int numberOfPairs = line.Length / 2;
 
             // Resize return array
             Array.Resize(ref returnArray, numberOfPairs);
